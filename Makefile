@@ -1,5 +1,5 @@
 export LD_LIBRARY_PATH := $(CURDIR)/stubs
-STUBS := stubs/config.dll
+STUBS := stubs/config.dll stubs/advapi32.dll
 
 stubs/%.dll: stubs/%.c
 	cc -shared -fPIC -o $@ $<

@@ -58,5 +58,14 @@ namespace ConfigDialogForm
 			IntPtr token = NativeLibrary.GetExport(NativeLibrary.Load("config.dll"), "token");
 			Assert.Equal("abc", Marshal.PtrToStringAnsi(token));
 		}
+
+		[Fact]
+		public void OpensRegistryKey()
+		{
+			Directory.CreateDirectory(@"registry/80000002/Software\Velritro");
+			UIntPtr machine = new UIntPtr(0x80000002u);
+			Assert.Equal(0, RegOpenKeyEx(machine, @"Software\Velritro", 0, 0, out int handle));
+			Assert.Equal(2, RegOpenKeyEx(machine, @"Software\Missing", 0, 0, out handle));
+		}
 	}
 }
