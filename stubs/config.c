@@ -7,7 +7,7 @@ static int current, running, parameters[16];
 static char password[64];
 char token[256];
 
-int AudioDeviceCount(void) { return 2; }
+int AudioDeviceCount(void) { return sizeof devices / sizeof *devices; }
 void AudioDeviceName(int idx, const char **ppName) { *ppName = devices[idx]; }
 int GetCurrentAudioDevice(void) { return current; }
 void SetCurrentAudioDevice(int idx) { current = idx; }
