@@ -55,6 +55,6 @@ namespace ConfigDialogForm
 		/// </summary>
 		[DllImport("advapi32.dll", CharSet=CharSet.Auto)]
 		public static extern int RegOpenKeyEx(UIntPtr hKey, string subKey, int ulOptions,
-		int samDesired, out int phkResult);
+		int samDesired, out UIntPtr phkResult);
 	}
 }

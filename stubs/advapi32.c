@@ -5,7 +5,7 @@
 
 static int handles;
 
-int RegOpenKeyEx(uintptr_t hKey, const char *subKey, int ulOptions, int samDesired, int *phkResult)
+int RegOpenKeyEx(uintptr_t hKey, const char *subKey, int ulOptions, int samDesired, uintptr_t *phkResult)
 {
 	char path[4096];
 	struct stat st;

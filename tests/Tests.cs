@@ -63,8 +63,8 @@ namespace ConfigDialogForm
 		public void OpensRegistryKey()
 		{
 			Directory.CreateDirectory(@"registry/80000002/Software\Velritro");
-			UIntPtr machine = new UIntPtr(0x80000002u);
-			Assert.Equal(0, RegOpenKeyEx(machine, @"Software\Velritro", 0, 0, out int handle));
+			var machine = new UIntPtr(0x80000002u);
+			Assert.Equal(0, RegOpenKeyEx(machine, @"Software\Velritro", 0, 0, out UIntPtr handle));
 			Assert.Equal(2, RegOpenKeyEx(machine, @"Software\Missing", 0, 0, out handle));
 		}
 	}
